@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class googlesignin : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	/// <summary>
+	/// Clicking this object does nothing.
+	/// </summary>
+	void OnMouseDown () {
+	}
+}

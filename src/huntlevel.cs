@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class huntlevel : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+		// Hidden on start, so it gets clicks only after something re-enables it.
+		gameObject.SetActive(false);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	void OnMouseDown()
+	{
+		Application.LoadLevel(6);
+		
+		Application.LoadLevel("huntlevel1");
+		
+	}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class magnet : MonoBehaviour {
+
+	public Vector3 gravity;
+	private float speed=-3f;
+	public static bool sharkhit = false;
+	public Vector3 velocity = Vector3.zero;
+	
+	void Start () {
+
+	
+	}
+	void OnTriggerEnter2D(Collider2D colider)
+		{
+			if(colider.tag == "Player")
+			{
+			var x = transform.position;
+			// The pickup is pushed 500 units right instead of destroyed, and keeps drifting left
+			// at 3 units per second.
+			x.x += 500;
+			transform.position = x;	
+			Coin.timeorignal = 100;
+			sharkhit=true;
+			}
+		
+		}
+	
+	  void FixedUpdate () {
+	     
+		 velocity.x = speed;
+		  
+	     velocity += gravity * Time.deltaTime * 1;
+
+        transform.position += velocity * (Time.deltaTime);
+       
+	 
+	}
+}

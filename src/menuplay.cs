@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class menuplay : MonoBehaviour {
+
+	string load = "sharkrun1";
+	void OnMouseDown(){
+	
+		Application.LoadLevel(load);
+		// Static fields outlive scene loads, so score and death are reset here.
+		score.Score = 0;
+		 sharkblue.death = false;
+	
+	}
+
+}

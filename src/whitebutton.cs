@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class whitebutton : MonoBehaviour
+{
+	#region Unity lifecycle
+	void Start ()
+	{
+		// Starts hidden until other code activates this button.
+		gameObject.SetActive (false);
+	}
+	
+	void OnMouseDown ()
+	{
+		fishcontroler.isselected = 4;
+		
+		// Saved so the choice survives the scene load.
+		PlayerPrefs.SetInt("playerselection", fishcontroler.isselected);
+		
+		Application.LoadLevel("LevelSelection1");
+	}
+	#endregion
+}
