@@ -16,7 +16,7 @@ public class Mixedunlock : MonoBehaviour {
 	
 	void Start () {
 		playerbuntton = GameObject.Find("mixedbutton");
-		unloker=1;
+		unloker = PlayerPrefs.GetInt("silverunlock");
 	}
 	
 	void OnMouseDown()

@@ -4,9 +4,8 @@ public class coinviewer : MonoBehaviour {
 	public static int total = 0;
 	// Use this for initialization
 	void Start () {
-		// total is static and keeps its value across scene loads, so each Start adds the saved
-		// value again.
-		total = total + PlayerPrefs.GetInt("cointotal");
+		// Takes the saved total that coinadditor keeps, so a scene load does not add it again.
+		total = PlayerPrefs.GetInt("Coinstotal");
 	}
 	
 	// Update is called once per frame
@@ -16,6 +15,6 @@ public class coinviewer : MonoBehaviour {
 	}
 	void OnDestroy()
 	{
-		PlayerPrefs.SetInt("cointotal", total);
+		PlayerPrefs.SetInt("Coinstotal", total);
 	}
 }

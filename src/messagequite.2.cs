@@ -1,11 +1,7 @@
 using UnityEngine;
 
-public class messagequite : MonoBehaviour {
-public static bool isvisible = false;
+public partial class messagequite : MonoBehaviour {
 		private GameObject quitedialog;
-	// Use this for initialization
-	void Start () {
-	}
 	
 	void FixedUpdate () {
 		
@@ -18,11 +14,5 @@ public static bool isvisible = false;
 			guiTexture.enabled = false;			
 		}
 	
-	}
-	/// <summary>
-	/// Clicking the message hides it; megalodonunlock shows it when coins are short.
-	/// </summary>
-	void OnMouseDown(){
-	isvisible = false;
 	}
 }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class messagequite : MonoBehaviour {
+public partial class messagequite : MonoBehaviour {
 	public static bool isvisible = false;
 	// Use this for initialization
 	void Start () {

@@ -9,12 +9,12 @@ public class pauseback : MonoBehaviour {
 	
 
 	void Update () {
-		// Runs only while active; once deactivated here, nothing shown re-enables it.
+		// Shows and hides only the texture, so the object stays active and keeps checking.
 		if (pause.ispaused) {
-			gameObject.SetActive (true);		
+			guiTexture.enabled=true;		
 		} 
 		else {
-			gameObject.SetActive (false);
+			guiTexture.enabled=false;
 		}
 	}
 }

@@ -9,12 +9,12 @@ public class pauseplay : MonoBehaviour {
 	
 	
 	void Update () {
-		// Once hidden, this Update stops, so the overlay cannot reappear by itself.
+		// Shows and hides only the texture, so the object stays active and keeps checking.
 		if (pause.ispaused) {
-			gameObject.SetActive (true);		
+			guiTexture.enabled=true;		
 		} 
 		else {
-			gameObject.SetActive (false);
+			guiTexture.enabled=false;
 		}
 	}
 }

@@ -16,6 +16,8 @@ public class unlockdanger : MonoBehaviour
 	void Start () 
 	{
 		playerbuntton = GameObject.Find("redbutton");
+		okbutton = GameObject.Find("ok");
+		dialog = GameObject.Find("mybox");
 		unloker = PlayerPrefs.GetInt("unlockdanger");
 	}
 	
@@ -34,6 +36,7 @@ public class unlockdanger : MonoBehaviour
 		else 
 		{
 			messagequite.isvisible = true;
+			dialog.SetActive (true);
 		}
 	}
 

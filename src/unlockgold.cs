@@ -14,6 +14,8 @@ public class unlockgold : MonoBehaviour {
 	
 	void Start () {
 		playerbuntton = GameObject.Find("goldbutton");
+		okbutton = GameObject.Find ("ok");
+		dialog = GameObject.Find ("dailogbox");
 		unloker = PlayerPrefs.GetInt("unlockgold");
 	}
 	
