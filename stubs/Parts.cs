@@ -5,15 +5,20 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	/// <summary>Keeps the last trigger and the bools, so the host can show them.</summary>
+	/// <summary>
+	/// Keeps the last trigger, the bools and every trigger set, so the host can show them. A trigger
+	/// stays set until a transition takes it, and no state machine runs here to take one.
+	/// </summary>
 	public class Animator : Behaviour
 	{
 		public string trigger;
+		public readonly SortedSet<string> triggers = new SortedSet<string>();
 		public readonly SortedDictionary<string, bool> bools = new SortedDictionary<string, bool>();
 
 		public void SetTrigger(string name)
 		{
 			trigger = name;
+			triggers.Add(name);
 		}
 
 		public void SetBool(string name, bool value)
