@@ -148,7 +148,7 @@ static class Program
 			List<string> bools = new List<string>();
 			foreach (KeyValuePair<string, bool> pair in animator.bools)
 				bools.Add(pair.Key + "=" + Format(pair.Value));
-			line += ", trigger " + (animator.trigger ?? "none") + " (set: " + string.Join(" ", animator.triggers) + ")" + (bools.Count == 0 ? "" : ", bools " + string.Join(" ", bools));
+			line += ", trigger " + (animator.trigger ?? "none") + (animator.triggers.Count == 0 ? "" : " (set: " + string.Join(" ", animator.triggers) + ")") + (bools.Count == 0 ? "" : ", bools " + string.Join(" ", bools));
 		}
 		if (o.rigidbody2D != null)
 			line += ", velocity " + o.rigidbody2D.velocity;

@@ -158,10 +158,11 @@ public class SwimTests : SceneTest
 	{
 		GameObject shark = Chosen(typeof(sharkblue), 1);
 		GameObject fish = Add("fish", typeof(bloonfish), typeof(BoxCollider2D));
-		GameObject enemy = Add("enemy", typeof(enemyshark));
+		GameObject enemy = Add("enemy", typeof(enemyshark)), pickup = Add("shield", typeof(shield));
 		Engine.Frames(10);
 		Assert.Equal(-0.5f, fish.transform.position.x, 3);
 		Assert.Equal(-0.9f, enemy.transform.position.x, 3);
+		Assert.Equal(-0.6f, pickup.transform.position.x, 3);
 		Engine.Contact(shark, fish, true);
 		Assert.Equal(31, score.Score);
 		Assert.Equal(1001, coinadditor.coins);
