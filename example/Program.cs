@@ -76,8 +76,7 @@ static class Program
 					((PropertyInfo)member).SetValue(target, value);
 				break;
 			case "frames":
-				for (int i = int.Parse(Word(words, 1), CultureInfo.InvariantCulture); i > 0 && !Engine.quit; i--)
-					Engine.Frame();
+				Engine.Frames(int.Parse(Word(words, 1), CultureInfo.InvariantCulture));
 				break;
 			case "click":
 				Engine.Click(FindObject(Word(words, 1)));

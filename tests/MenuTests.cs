@@ -85,7 +85,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void Hidden_buttons_the_bull_button_and_the_danger_button_until_unlocked()
+	public void The_danger_and_white_buttons_start_hidden_and_the_bull_button_loads_its_run_unsaved()
 	{
 		GameObject danger = Add("danger", typeof(dangerbutton));
 		GameObject white = Add("white", typeof(whitebutton));
