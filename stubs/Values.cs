@@ -18,11 +18,7 @@ namespace UnityEngine
 
 		public static Vector2 up { get { return new Vector2(0, 1); } }
 
-		public static Vector2 right { get { return new Vector2(1, 0); } }
-
 		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-
-		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 
 		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
 
@@ -48,8 +44,6 @@ namespace UnityEngine
 		}
 
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
-
-		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 
 		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
 
