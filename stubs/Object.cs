@@ -151,8 +151,7 @@ namespace UnityEngine
 		/// <summary>Calls the method of that name on every script of this object.</summary>
 		public void SendMessage(string methodName)
 		{
-			foreach (Component component in gameObject.components.ToArray())
-				Engine.Send(component, methodName);
+			Engine.SendAll(gameObject, methodName);
 		}
 	}
 
