@@ -13,7 +13,7 @@ public class unlockhunt : MonoBehaviour {
          okbutton = GameObject.Find("ok");
         dialog = GameObject.Find("dailogbox");
         
-        unloker = PlayerPrefs.GetInt("iceulocker");
+        unloker = PlayerPrefs.GetInt("huntulocker");
      
 	}
     void OnMouseDown()
@@ -44,7 +44,7 @@ public class unlockhunt : MonoBehaviour {
 
 	void OnDestroy()
 	{
-		PlayerPrefs.SetInt("iceulocker", unloker);
+		PlayerPrefs.SetInt("huntulocker", unloker);
 	}
 
 	public static int unlocker1()

@@ -13,7 +13,7 @@ public class UnlockTests : SceneTest
 		{ typeof(unlockdanger), "redbutton", 5000, 5001, 5000, "unlockdanger" },
 		{ typeof(unlockice), "ice", 9999, 10000, 10000, "iceulocker" },
 		{ typeof(unlockgold), "goldbutton", 15000, 15001, 15000, "unlockgold" },
-		{ typeof(unlockhunt), "huntbutton", 19999, 20000, 20000, "iceulocker" },
+		{ typeof(unlockhunt), "huntbutton", 19999, 20000, 20000, "huntulocker" },
 		{ typeof(greatwhiteunlock), "greatewhitebutton", 20000, 20001, 20000, "greateunloker" },
 		{ typeof(megalodonunlock), "magalodonbutton", 30000, 30001, 30000, "dangerunloker" },
 		{ typeof(Mixedunlock), "mixedbutton", 30000, 30001, 20000, "silverunlock" },
@@ -60,6 +60,30 @@ public class UnlockTests : SceneTest
 		Assert.True(messagequite.isvisible);
 		Assert.True(locked != null);
 		Assert.Equal(0, PlayerPrefs.GetInt(flag));
+	}
+
+	[Fact]
+	public void The_ice_and_hunt_locks_keep_their_own_flags_across_a_load()
+	{
+		GameObject ice = null, hunt = null;
+		for (int load = 0; load < 2; load++)
+		{
+			ice = Add("icelock", typeof(unlockice));
+			hunt = Add("huntlock", typeof(unlockhunt));
+			Add("ice", typeof(iceloader));
+			Add("huntbutton", typeof(huntlevel));
+			Engine.Frame();
+			if (load == 0)
+			{
+				coinadditor.coins = 10000;
+				Engine.Click(ice);
+				Application.LoadLevel("levels");
+				Engine.Frame();
+			}
+		}
+		Engine.Frame();
+		Assert.True(ice == null && GameObject.Find("ice") != null);
+		Assert.True(hunt != null && GameObject.Find("huntbutton") == null);
 	}
 
 	[Fact]
