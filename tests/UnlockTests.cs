@@ -81,7 +81,6 @@ public class UnlockTests : SceneTest
 				Engine.Frame();
 			}
 		}
-		Engine.Frame();
 		Assert.True(ice == null && GameObject.Find("ice") != null);
 		Assert.True(hunt != null && GameObject.Find("huntbutton") == null);
 	}
