@@ -240,7 +240,7 @@ public class sharkdanger : MonoBehaviour {
 		
 		isColliderEnabled = false;
 		
-		gameObject.collider2D.active = false;
+		gameObject.collider2D.enabled = false;
 		
 		gameObject.collider2D.isTrigger= true;
 		
@@ -265,7 +265,7 @@ public class sharkdanger : MonoBehaviour {
 		}
 		if(timeorignal<=0)
 		{
-			gameObject.collider2D.active = true;
+			gameObject.collider2D.enabled = true;
 			
 			gameObject.collider2D.isTrigger = false;
 			

@@ -51,7 +51,6 @@ namespace UnityEngine
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger;
-		public bool active = true;
 	}
 
 	public class BoxCollider2D : Collider2D

@@ -112,7 +112,7 @@ public class SwimTests : SceneTest
 		Engine.Frame();
 		Assert.False((bool)Static(type, "boast"));
 		Assert.False(shark.collider2D.isTrigger);
-		Assert.True(shark.collider2D.active);
+		Assert.True(shark.collider2D.enabled);
 		Engine.Contact(shark, Hazard("mini"), false);
 		Assert.True((bool)Static(type, "death"));
 	}
