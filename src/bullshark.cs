@@ -307,6 +307,7 @@ public class bullshark : MonoBehaviour {
 			
 			animator.SetTrigger("swimming");
 			shieldshark = false;
+			power = false;
 			isColliderEnabled = true;
 			
 			

@@ -276,6 +276,7 @@ public class mixedshark : MonoBehaviour {
 			
 			animator.SetTrigger("swimming");
 			shieldshark=false;
+			power=false;
 			isColliderEnabled = true;
 		}	
 	}

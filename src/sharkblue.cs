@@ -317,6 +317,7 @@ public class sharkblue : MonoBehaviour {
 			
 			animator.SetTrigger("swimming");
 			shieldshark=false;
+			power=false;
 			isColliderEnabled = true;
 		}	
 	}

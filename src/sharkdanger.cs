@@ -306,6 +306,7 @@ public class sharkdanger : MonoBehaviour {
 			
 			animator.SetTrigger("swimming");
 			shieldshark=false;
+			power=false;
 			isColliderEnabled = true;
 		}	
 	}

@@ -285,6 +285,7 @@ public class silvershark : MonoBehaviour {
 			
 			animator.SetTrigger("swimming");
 			shieldshark=false;
+			power=false;
 			isColliderEnabled = true;
 		}	
 	}

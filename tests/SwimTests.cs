@@ -139,6 +139,9 @@ public class SwimTests : SceneTest
 		Assert.False((bool)Static(type, "death"));
 		Engine.Contact(shark, Hazard("mini"), false);
 		Assert.True((bool)Static(type, "death"));
+		shark.GetComponent<Animator>().triggers.Clear();
+		Engine.Frame();
+		Assert.DoesNotContain("shieldover", shark.GetComponent<Animator>().triggers);
 	}
 
 	[Fact]
