@@ -9,6 +9,10 @@ public class menuplay : MonoBehaviour {
 		// Static fields outlive scene loads, so score and death are reset here.
 		score.Score = 0;
 		 sharkblue.death = false;
+		sharkdanger.death = false;
+		bullshark.death = false;
+		mixedshark.death = false;
+		silvershark.death = false;
 	
 	}
 

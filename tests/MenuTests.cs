@@ -37,11 +37,11 @@ public class MenuTests : SceneTest
 		Engine.Click(quit);
 		Assert.True(Engine.quit);
 		score.Score = 7;
-		sharkblue.death = true;
+		sharkblue.death = sharkdanger.death = bullshark.death = mixedshark.death = silvershark.death = true;
 		Engine.Click(play);
 		Assert.Equal(new[] { "sharkrun1" }, Engine.levels);
 		Assert.Equal(0, score.Score);
-		Assert.False(sharkblue.death);
+		Assert.False(sharkblue.death || sharkdanger.death || bullshark.death || mixedshark.death || silvershark.death);
 		Engine.Click(Add("swim", typeof(swimmingloder)));
 		Assert.Equal("sharkrun1", Engine.levels[1]);
 	}
