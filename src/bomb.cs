@@ -20,7 +20,7 @@ public class bomb : MonoBehaviour {
 		}
 
 		
-		if (collision.collider.tag == "Player" && sharkblue.shieldshark == true || sharkdanger.shieldshark == true || bullshark.shieldshark == true) 
+		if (collision.collider.tag == "Player" && (sharkblue.shieldshark == true || sharkdanger.shieldshark == true || bullshark.shieldshark == true)) 
 		{
 			sharkblue.shieldshark = false;
 			sharkdanger.shieldshark = false;

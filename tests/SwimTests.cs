@@ -151,6 +151,8 @@ public class SwimTests : SceneTest
 		GameObject bomb = Add("bomb", typeof(bomb), typeof(Animator), typeof(BoxCollider2D));
 		Engine.Frame();
 		sharkblue.shieldshark = sharkdanger.shieldshark = bullshark.shieldshark = true;
+		Engine.Contact(Hazard("rock"), bomb, false);
+		Assert.True(sharkblue.shieldshark && sharkdanger.shieldshark && bullshark.shieldshark);
 		Engine.Contact(shark, bomb, false);
 		Assert.True(bomb.GetComponent<Animator>().bools["bomb"]);
 		Assert.False(sharkblue.shieldshark || sharkdanger.shieldshark || bullshark.shieldshark);
