@@ -26,17 +26,17 @@ public class huntlevelup : MonoBehaviour {
 	}
 	void OnDestroy()
 	{
-		// Uses the same keys as levelup, so both share one saved target and best.
-		PlayerPrefs.SetFloat ("levelup", highscore);
-		PlayerPrefs.SetFloat("bestlevelup",bestScore);
+		// Own keys, so the hunt mode and the main mode keep their own target and best.
+		PlayerPrefs.SetFloat ("huntlevelup", highscore);
+		PlayerPrefs.SetFloat("huntbestlevelup",bestScore);
 		
 	}
 	
 	// Use this for initialization
 	void Start () {
 		
-		highscore = PlayerPrefs.GetFloat ("levelup");
-		bestScore = PlayerPrefs.GetFloat ("bestlevelup");
+		highscore = PlayerPrefs.GetFloat ("huntlevelup");
+		bestScore = PlayerPrefs.GetFloat ("huntbestlevelup");
 	
 		
 	}

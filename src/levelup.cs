@@ -25,7 +25,7 @@ public class levelup : MonoBehaviour {
 	}
 	void OnDestroy()
 	{
-		// Uses the same keys as huntlevelup, so both share one saved target and best.
+		// Uses the same keys as sharkrun, so both share one saved target and best.
 		PlayerPrefs.SetFloat ("levelup", highscore);
 		PlayerPrefs.SetFloat("bestlevelup",bestScore);
 		

@@ -270,7 +270,7 @@ public class SwimTests : SceneTest
 
 	[Theory]
 	[InlineData(typeof(levelup), "levelup", "bestlevelup")]
-	[InlineData(typeof(huntlevelup), "levelup", "bestlevelup")]
+	[InlineData(typeof(huntlevelup), "huntlevelup", "huntbestlevelup")]
 	[InlineData(typeof(goldminerun), "goldlevelup", "goldbestlevelup")]
 	[InlineData(typeof(sharkrun), "levelup", "bestlevelup")]
 	public void A_level_board_raises_its_target_200_once_passed_and_saves_it(Type type, string target, string best)
