@@ -35,8 +35,8 @@ public class goldminerun : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Returns 0 when nothing is saved, which replaces the 200 default.
-		highscore = PlayerPrefs.GetFloat ("goldlevelup");
+		// The target starts at 200 when nothing is saved.
+		highscore = PlayerPrefs.GetFloat ("goldlevelup", 200);
 		bestScore = PlayerPrefs.GetFloat ("goldbestlevelup");
 		
 	}

@@ -35,7 +35,7 @@ public class huntlevelup : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		highscore = PlayerPrefs.GetFloat ("huntlevelup");
+		highscore = PlayerPrefs.GetFloat ("huntlevelup", 200);
 		bestScore = PlayerPrefs.GetFloat ("huntbestlevelup");
 	
 		

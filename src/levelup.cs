@@ -34,7 +34,7 @@ public class levelup : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		highscore = PlayerPrefs.GetFloat ("levelup");
+		highscore = PlayerPrefs.GetFloat ("levelup", 200);
 		bestScore = PlayerPrefs.GetFloat ("bestlevelup");
 		
 	}

@@ -27,8 +27,8 @@ public class sharkrun : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-		// With no saved key GetFloat returns 0, replacing the 200 default target.
-		highscore = PlayerPrefs.GetFloat ("levelup");
+		// The target starts at 200 when nothing is saved.
+		highscore = PlayerPrefs.GetFloat ("levelup", 200);
 		bestScore = PlayerPrefs.GetFloat ("bestlevelup");
 
 	}
