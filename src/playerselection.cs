@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class playerselection : MonoBehaviour {
 
-	void FixedUpdate () {
+	void Update () {
 	if (Input.GetMouseButtonUp(0))
     {
 
