@@ -97,7 +97,7 @@ public class bullshark : MonoBehaviour {
 		 velocity.x = sharkspeed;
 		
 		
-		velocity += gravity * (1f * Time.deltaTime);
+		velocity += gravity * Time.deltaTime;
 
 		
 		// Moves the transform on top of the rigidbody. The factor 7 gives 2 * 7 = 14 units per

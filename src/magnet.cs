@@ -30,7 +30,7 @@ public class magnet : MonoBehaviour {
 	     
 		 velocity.x = speed;
 		  
-	     velocity += gravity * Time.deltaTime * 1;
+	     velocity += gravity * Time.deltaTime;
 
         transform.position += velocity * (Time.deltaTime);
        

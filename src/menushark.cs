@@ -13,7 +13,7 @@ public class menushark : MonoBehaviour {
 		 // X is reset each step, so only y and z keep gaining gravity.
 		 velocity.x = 1f;
 		  
-	     velocity += gravity * Time.deltaTime * 1;
+	     velocity += gravity * Time.deltaTime;
 
         transform.position += velocity * (Time.deltaTime) *7;
        

@@ -88,7 +88,7 @@ public class mixedshark : MonoBehaviour {
 		
 		velocity.x = sharkspeed;
 		// Time.deltaTime here is the fixed step, so speed 5 gives 5 * 0.02 * 7 = 0.7 units a step.
-		velocity += gravity * (Time.deltaTime*1);
+		velocity += gravity * Time.deltaTime;
 		transform.position += velocity * Time.deltaTime * 7;
 		
 		if (flying &&!colision) {

@@ -87,7 +87,7 @@ public class sharkblue : MonoBehaviour {
 		levelup.addPoints(0.1f);
 		
 		velocity.x = sharkspeed;
-		velocity += gravity * (Time.deltaTime*1);
+		velocity += gravity * Time.deltaTime;
 		// Time.deltaTime here is the fixed step, so speed 3 gives 3 * 0.02 * 7 = 0.42 units a step
 		// at the default 0.02 s.
 		transform.position += velocity * Time.deltaTime * 7;

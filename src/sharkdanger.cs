@@ -87,7 +87,7 @@ public class sharkdanger : MonoBehaviour {
 		
 		
 		velocity.x = sharkspeed;
-		velocity += gravity * (Time.deltaTime*1);
+		velocity += gravity * Time.deltaTime;
 		// Speed 5 gives 5 * 0.02 * 7 = 0.7 units a step.
 		transform.position += velocity * Time.deltaTime * 7;
 		

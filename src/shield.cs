@@ -43,7 +43,7 @@ public class shield : MonoBehaviour {
 	void FixedUpdate () {
 	
 		velocity.x = speed;
-		velocity += gravity * (Time.deltaTime*1);
+		velocity += gravity * Time.deltaTime;
 		transform.position += velocity * Time.deltaTime;
 	}
 }
