@@ -233,7 +233,7 @@ public class bullshark : MonoBehaviour {
 		vect.y=-1.5f;
 
 		transform.position = vect;
-		rigidbody2D.AddForce ((Vector2)(Vector3.right*10));
+		rigidbody2D.AddForce (Vector3.right*10);
 		
 		isColliderEnabled = false;
 		gameObject.collider2D.isTrigger = true;
