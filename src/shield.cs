@@ -20,11 +20,11 @@ public class shield : MonoBehaviour {
 			bullshark.shieldshark=true;
 			mixedshark.shieldshark=true;
 			silvershark.shieldshark=true;
-			sharkdanger.shieldtime=15;
-			sharkblue.shieldtime=15;
-			bullshark.shieldtime=15;
-			mixedshark.shieldtime=15;
-			 silvershark.shieldtime=15;
+			sharkdanger.shieldtime=shieldtime;
+			sharkblue.shieldtime=shieldtime;
+			bullshark.shieldtime=shieldtime;
+			mixedshark.shieldtime=shieldtime;
+			 silvershark.shieldtime=shieldtime;
 			
 			 Vector3 offscreen = transform.position;
 				// Moved 1500 units right rather than destroyed. At 3 units a second it drifts
