@@ -21,8 +21,7 @@ public partial class messagequite : MonoBehaviour {
 		{
 			
 			GUI.Box (new Rect (380,170,400,150),"not enough coins");
-			// Integer division makes this button 85 by 40, placed at the right end of the box.
-			if (GUI.Button (new Rect (380+280,170,120/7*5,30/6*8), ""))
+			if (GUI.Button (new Rect (380+280,170,85,40), ""))
 				isvisible = false;
 			
 			
