@@ -15,11 +15,11 @@ public class magnet : MonoBehaviour {
 		{
 			if(colider.tag == "Player")
 			{
-			var x = transform.position;
+			var vect = transform.position;
 			// The pickup is pushed 500 units right instead of destroyed, and keeps drifting left
 			// at 3 units per second.
-			x.x += 500;
-			transform.position = x;	
+			vect.x += 500;
+			transform.position = vect;	
 			Coin.timeorignal = 100;
 			sharkhit=true;
 			}

@@ -8,9 +8,9 @@ public class mainmenucamra : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		var x = transform.position;
+		var vect = transform.position;
 		// Runs on the fixed step, so the pan is 0.1 units per physics tick.
-		x.x += 0.1f;
-		transform.position = x;
+		vect.x += 0.1f;
+		transform.position = vect;
 	}
 }
