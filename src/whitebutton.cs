@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class whitebutton : MonoBehaviour
 {
-	#region Unity lifecycle
 	void Start ()
 	{
 		// Starts hidden until other code activates this button.
@@ -18,5 +17,4 @@ public class whitebutton : MonoBehaviour
 		
 		Application.LoadLevel("LevelSelection1");
 	}
-	#endregion
 }
